@@ -1,13 +1,8 @@
 using NUnit.Framework;
-using Microsoft.Practices.Unity;
 using Vortal.CommonLibrary.Community;
 using Vortal.CommonLibrary.Common;
 using Vortal.CommonLibrary.IntegrationTesting;
-using AlneDex.ManagementConsole.Common.Community.Configuration;
 using Vortal.CommonLibrary.Community.Account;
-using AlneDex.ManagementConsole.Administration.Databases;
-using AlneDex.ManagementConsole.Services.Host.Mock;
-using AlneDex.ManagementConsole.Administration.Configuration;
 using Vortal.CommonLibrary.Administration.Startup;
 using Vortal.CommonLibrary.SOA;
 using AlneDex.ManagementConsole.Services.Contracts.Tests;
