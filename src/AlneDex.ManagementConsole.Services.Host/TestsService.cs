@@ -22,8 +22,7 @@ namespace AlneDex.ManagementConsole.Services.Host
         private static IntegrationTestResultDataContract Test<T>(T service) where T : IIntegrationTestable
         {
             string space = typeof(T).Namespace;
-            IntegrationTestResultDataContract result = new IntegrationTestResultDataContract();
-            result.ServiceName = space.Substring(space.LastIndexOf('.') + 1) + "." + typeof(T).Name;
+            IntegrationTestResultDataContract result = new IntegrationTestResultDataContract { ServiceName = space.Substring(space.LastIndexOf('.') + 1) + "." + typeof(T).Name };
             try
             {
                 service.IntegrationTest();
