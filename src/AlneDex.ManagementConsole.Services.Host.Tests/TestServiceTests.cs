@@ -13,15 +13,15 @@ namespace AlneDex.ManagementConsole.Services.Host.Tests
     [TestFixture]
     public class TestServiceTests
     {
-        private IntegrationTestResultDataContractCollection col;
+        private IntegrationTestResultDataContractCollection results;
 
         [TestFixtureSetUp]
         public void Init()
         {
-            col = new IntegrationTestResultDataContractCollection();
+            results = new IntegrationTestResultDataContractCollection();
             using (TestsServiceClient testsServiceClient = new TestsServiceClient())
             {
-                col = testsServiceClient.IntegrationTest();
+                results = testsServiceClient.IntegrationTest();
             }
         }
 
@@ -29,32 +29,32 @@ namespace AlneDex.ManagementConsole.Services.Host.Tests
         [Test]
         public void CommonLibraryISelfmonitoringService()
         {
-            Assert.AreEqual("CommonLibrary.ISelfmonitoringService", col[0].ServiceName);
+            Assert.AreEqual("CommonLibrary.ISelfmonitoringService", results[0].ServiceName);
 
-            if (!col[0].Result)
-                throw new AssertionException("Error Message:\n" + col[0].Error);
+            if (!results[0].Result)
+                throw new AssertionException("Error Message:\n" + results[0].Error);
 
-            Assert.AreEqual(null, col[0].Error);
+            Assert.AreEqual(null, results[0].Error);
         }
 
         [Test]
         public void CommonLibraryICommunicationsService()
         {
-            Assert.AreEqual("CommonLibrary.ICommunicationsService", col[1].ServiceName);
+            Assert.AreEqual("CommonLibrary.ICommunicationsService", results[1].ServiceName);
 
-            if (!col[1].Result)
-                throw new AssertionException("Error Message:\n" + col[1].Error);
-            Assert.AreEqual(null, col[1].Error);
+            if (!results[1].Result)
+                throw new AssertionException("Error Message:\n" + results[1].Error);
+            Assert.AreEqual(null, results[1].Error);
         }
 
         [Test]
         public void CommunityIAdministrationService()
         {
-            Assert.AreEqual("Community.IAdministrationService", col[2].ServiceName);
+            Assert.AreEqual("Community.IAdministrationService", results[2].ServiceName);
 
-            if (!col[2].Result)
-                throw new AssertionException("Error Message:\n" + col[2].Error);
-            Assert.AreEqual(null, col[2].Error);
+            if (!results[2].Result)
+                throw new AssertionException("Error Message:\n" + results[2].Error);
+            Assert.AreEqual(null, results[2].Error);
         }
         #endregion
     }
